@@ -1,0 +1,34 @@
+using System;
+
+namespace Ex._02
+{
+    public class index : System.Web.UI.Page
+    {
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+        protected System.Web.UI.WebControls.GridView GridView1;
+
+        private NorthwindEntities entity = new NorthwindEntities();
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                GridView1.DataSource = entity.Employees;
+                GridView1.DataBind();
+            }
+        }
+
+        protected void GridView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Server.Transfer("Info.aspx");
+        }
+
+        /// <summary>
+        /// The EmployeeID of the selected row, which Info reads through its PreviousPage.
+        /// </summary>
+        public int SelectedRow
+        {
+            get { return (int)GridView1.SelectedDataKey.Value; }
+        }
+    }
+}
