@@ -5,9 +5,7 @@ namespace Ex._02
     /// </summary>
     public class NorthwindEntities : global::System.Data.Objects.ObjectContext
     {
-        /// <summary>
-        /// Uses the NorthwindEntities connection string of the configuration.
-        /// </summary>
+        /// <summary>Uses the configured NorthwindEntities connection string.</summary>
         public NorthwindEntities() : base("name=NorthwindEntities", "NorthwindEntities")
         {
         }

@@ -23,9 +23,7 @@ namespace Ex._02
             Server.Transfer("Info.aspx");
         }
 
-        /// <summary>
-        /// The EmployeeID of the selected row, which Info reads through its PreviousPage.
-        /// </summary>
+        /// <summary>The selected row's EmployeeID, which Info reads.</summary>
         public int SelectedRow
         {
             get { return (int)GridView1.SelectedDataKey.Value; }

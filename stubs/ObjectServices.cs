@@ -9,19 +9,19 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.Objects.DataClasses
 {
-    public sealed class EdmEntityTypeAttribute : Attribute
+    public class EdmEntityTypeAttribute : Attribute
     {
         public string NamespaceName;
         public string Name;
     }
 
-    public sealed class EdmScalarPropertyAttribute : Attribute
+    public class EdmScalarPropertyAttribute : Attribute
     {
         public bool EntityKeyProperty;
         public bool IsNullable;
     }
 
-    public sealed class EdmRelationshipNavigationPropertyAttribute : Attribute
+    public class EdmRelationshipNavigationPropertyAttribute : Attribute
     {
         public EdmRelationshipNavigationPropertyAttribute(string relationshipNamespaceName, string relationshipName, string targetRoleName)
         {
@@ -58,13 +58,11 @@ namespace System.Data.Objects.DataClasses
 
     public abstract class EntityObject : StructuralObject, IEntityWithRelationships
     {
-        private readonly RelationshipManager _relationshipManager = new RelationshipManager();
-
-        RelationshipManager IEntityWithRelationships.RelationshipManager => _relationshipManager;
+        RelationshipManager IEntityWithRelationships.RelationshipManager { get; } = new RelationshipManager();
     }
 
     /// <summary>Keeps each related end of an entity by relationship and role.</summary>
-    public sealed class RelationshipManager
+    public class RelationshipManager
     {
         private readonly Dictionary<string, object> _ends = new Dictionary<string, object>();
 
@@ -91,12 +89,12 @@ namespace System.Data.Objects.DataClasses
         }
     }
 
-    public sealed class EntityReference<TEntity>
+    public class EntityReference<TEntity>
     {
         public TEntity Value { get; set; }
     }
 
-    public sealed class EntityCollection<TEntity> : Collections.ObjectModel.Collection<TEntity>
+    public class EntityCollection<TEntity> : Collections.ObjectModel.Collection<TEntity>
     {
     }
 }
@@ -107,7 +105,7 @@ namespace System.Data.Objects
     {
         private readonly string _connectionString;
 
-        /// <summary>connectionString is "name=" and a connection string's name in the configuration.</summary>
+        /// <summary>connectionString is "name=" and a configured connection string's name.</summary>
         public ObjectContext(string connectionString, string defaultContainerName) =>
             _connectionString = ConfigurationManager.ConnectionStrings[connectionString.Substring(5)].ConnectionString;
 
@@ -116,7 +114,7 @@ namespace System.Data.Objects
     }
 
     /// <summary>An entity set, read from the table of its name each time it is enumerated.</summary>
-    public sealed class ObjectSet<TEntity> : IEnumerable<TEntity>
+    public class ObjectSet<TEntity> : IEnumerable<TEntity>
     {
         internal string ConnectionString, EntitySetName;
 

@@ -11,8 +11,7 @@ post() { page=$(curl -sf localhost:$PORT/$1 --data-urlencode __VIEWSTATE="$(fiel
     --data-urlencode __EVENTVALIDATION="$(field __EVENTVALIDATION)" -d "$2"); }
 check() { grep -qz "$1" <<< "$page" || { echo "FAIL: $2"; exit 1; }; }
 
-check '<td>1</td><td>Davolio</td><td>Nancy</td>' "list"
-check 'Select\$4.*<td>Buchanan' "list"
+check 'Select\$0.*<td>1</td><td>Davolio</td><td>Nancy</td>.*Select\$4.*<td>Buchanan' "list"
 post index.aspx '__EVENTTARGET=GridView1&__EVENTARGUMENT=Select%241'
 check 'DetailsView.*<td>2</td>.*<td>Fuller</td>.*<td>Andrew</td>' "details"
 ! grep -qz Davolio <<< "$page" || { echo "FAIL: details of another"; exit 1; }
