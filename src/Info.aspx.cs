@@ -15,7 +15,7 @@ namespace Ex._02
         {
             // Binding only on first load keeps postbacks from Button1 relying on PreviousPage,
             // which is only set by a cross-page post or transfer.
-            if (!IsPostBack)
+            if (!IsPostBack && PreviousPage != null)
             {
 
                 // The query is deferred and runs against the database when DataBind enumerates it.

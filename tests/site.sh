@@ -19,4 +19,5 @@ post Info.aspx Button1=Back
 check 'GridView1.*Davolio' "back"
 post index.aspx '__EVENTTARGET=GridView1&__EVENTARGUMENT=Select%244'
 check '<td>Buchanan</td>' "select after back"
+curl -sfo/dev/null localhost:$PORT/Info.aspx
 echo "site: passed"
