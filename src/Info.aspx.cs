@@ -19,10 +19,10 @@ namespace Ex._02
             {
 
                 // The query is deferred and runs against the database when DataBind enumerates it.
-                var customer = (from p in entity.Employees
+                var employee = (from p in entity.Employees
                                 where p.EmployeeID == PreviousPage.SelectedRow
                                 select p);
-                DetailsView.DataSource = customer;
+                DetailsView.DataSource = employee;
                 DetailsView.DataBind();
             }
         }
