@@ -20,7 +20,7 @@ namespace Ex._02
 
                 // The query is deferred and runs against the database when DataBind enumerates it.
                 var employee = (from p in entity.Employees
-                                where p.EmployeeID == PreviousPage.SelectedRow
+                                where p.EmployeeID == PreviousPage.SelectedEmployeeID
                                 select p);
                 DetailsView.DataSource = employee;
                 DetailsView.DataBind();

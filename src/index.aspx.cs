@@ -23,8 +23,7 @@ namespace Ex._02
             Server.Transfer("Info.aspx");
         }
 
-        /// <summary>The selected row's EmployeeID, which Info reads.</summary>
-        public int SelectedRow
+        public int SelectedEmployeeID
         {
             get { return (int)GridView1.SelectedDataKey.Value; }
         }
