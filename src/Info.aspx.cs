@@ -9,7 +9,7 @@ namespace Ex._02
         protected System.Web.UI.WebControls.Button Button1;
         protected System.Web.UI.WebControls.DetailsView DetailsView;
 
-        private NorthwindEntities entity = new NorthwindEntities();
+        private NorthwindEntities context = new NorthwindEntities();
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -19,7 +19,7 @@ namespace Ex._02
             {
 
                 // The query is deferred and runs against the database when DataBind enumerates it.
-                var employee = (from p in entity.Employees
+                var employee = (from p in context.Employees
                                 where p.EmployeeID == PreviousPage.SelectedEmployeeID
                                 select p);
                 DetailsView.DataSource = employee;

@@ -7,13 +7,13 @@ namespace Ex._02
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected System.Web.UI.WebControls.GridView GridView1;
 
-        private NorthwindEntities entity = new NorthwindEntities();
+        private NorthwindEntities context = new NorthwindEntities();
 
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
             {
-                GridView1.DataSource = entity.Employees;
+                GridView1.DataSource = context.Employees;
                 GridView1.DataBind();
             }
         }
